@@ -35,9 +35,8 @@ namespace BridaTec
                         fileList.Add(path1);
                     }
                 }
-                string k = dir;
-                string s1 = Path.GetFileNameWithoutExtension(k);
-                string newPath = s1 + ".txt";
+                string folderName = Path.GetFileNameWithoutExtension(dir);
+                string newPath = folderName + ".txt";
                 // Every manifest goes into the root image folder under the folder's bare name, so
                 // two folders with the same name overwrite each other's list.
                 File.WriteAllLines(Path.Combine("..\\ResourcesWin\\image", newPath), fileList);
