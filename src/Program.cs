@@ -27,12 +27,12 @@ namespace BridaTec
                     // The prefix strip only matches when the walk starts from
                     // "..\ResourcesWin\image", so entries come out like "image/ui/a.png" with
                     // forward slashes.
-                    string path1 = filePath.Replace("..\\ResourcesWin\\", "").Replace("..\\ResourcesWin", "").Replace("\\","/");
+                    string entry = filePath.Replace("..\\ResourcesWin\\", "").Replace("..\\ResourcesWin", "").Replace("\\","/");
 
                     // The extension check is case-sensitive, so ".PNG" files are left out.
                     if (extensionPath.Equals(".png"))
                     {
-                        fileList.Add(path1);
+                        fileList.Add(entry);
                     }
                 }
                 string folderName = Path.GetFileNameWithoutExtension(dir);
